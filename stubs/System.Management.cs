@@ -97,7 +97,7 @@ namespace System.Management
             Match query = Query.Match(_query.QueryString);
             var found = new List<ManagementObject>();
             string file = Environment.GetEnvironmentVariable("WMI_INSTANCES");
-            if (string.IsNullOrEmpty(file) || !File.Exists(file))
+            if (!File.Exists(file))
                 return new ManagementObjectCollection(found);
             foreach (string line in File.ReadAllLines(file))
             {

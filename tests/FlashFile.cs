@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -36,16 +37,12 @@ namespace Master9_updater.Tests
 
         private static string Line(string type, byte[] address, byte[] data)
         {
+            var bytes = new List<byte> { (byte) (address.Length + data.Length + 1) };
+            bytes.AddRange(address);
+            bytes.AddRange(data);
             var line = new StringBuilder(type);
-            int count = address.Length + data.Length + 1;
-            int sum = count;
-            line.Append(count.ToString("X2"));
-            foreach (byte b in address)
-            {
-                line.Append(b.ToString("X2"));
-                sum += b;
-            }
-            foreach (byte b in data)
+            int sum = 0;
+            foreach (byte b in bytes)
             {
                 line.Append(b.ToString("X2"));
                 sum += b;
