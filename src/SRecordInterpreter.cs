@@ -74,14 +74,22 @@ namespace Master9_updater
         private List<Record> _records;
 
         /// <summary>
-        /// Returns the number of records, or 0 if any line fails to parse. A partial list may be
-        /// left behind, replacing the previous one.
+        /// Returns the number of records, or 0 if the file cannot be read or any line fails to
+        /// parse; the previous records then stay.
         /// </summary>
         public int Open(string fileName)
         {
-            _records = new List<Record>();
+            var records = new List<Record>();
             int count = 0;
-            string[] data = File.ReadAllText(fileName).Split('\n');
+            string[] data;
+            try
+            {
+                data = File.ReadAllText(fileName).Split('\n');
+            }
+            catch
+            {
+                return 0;
+            }
             foreach (string s in data)
             {
                 // Empty lines, including the one after a trailing newline, are skipped. A trailing
@@ -90,7 +98,7 @@ namespace Master9_updater
                     continue;
                 try
                 {
-                    _records.Add(new Record(s));
+                    records.Add(new Record(s));
                     count++;
                 }
                 catch
@@ -98,6 +106,8 @@ namespace Master9_updater
                     return 0;
                 }
             }
+            if (count > 0)
+                _records = records;
             return count;
         }
 

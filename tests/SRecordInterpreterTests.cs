@@ -27,12 +27,15 @@ namespace Master9_updater.Tests
         }
 
         [Fact]
-        public void Open_GivesZeroForALineThatDoesNotParse()
+        public void Open_GivesZeroForALineThatDoesNotParse_AndKeepsTheRecordsLoadedBefore()
         {
+            var records = new SRecordInterpreter();
+            records.Open(FlashFile.Write(_folder, "M9-A", 0x20));
             string path = FlashFile.Write(_folder, "M9-HW", 0x1000);
             File.AppendAllText(path, "S3250000ZZZZ\n");
 
-            Assert.Equal(0, new SRecordInterpreter().Open(path));
+            Assert.Equal(0, records.Open(path));
+            Assert.Equal(new uint[] { 0x20 }, records.Select(r => BitConverter.ToUInt32(r.Address, 0)));
         }
     }
 }
