@@ -74,7 +74,7 @@ namespace Master9_updater
                 bStop = true;
                 txtConsole.Text += "Aborting...\r\n";
             }
-            else if ((string) cmbDevicePort.SelectedItem != "" && txtFilePath.Text != "")
+            else if (!string.IsNullOrEmpty((string) cmbDevicePort.SelectedItem) && txtFilePath.Text != "")
             {
                 btnStart.Text = "Stop";
                 txtConsole.Text += "\r\nUpdate in progress, please wait...";
