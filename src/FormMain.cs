@@ -76,6 +76,7 @@ namespace Master9_updater
             }
             else if (!string.IsNullOrEmpty((string) cmbDevicePort.SelectedItem) && txtFilePath.Text != "")
             {
+                bStop = false;
                 btnStart.Text = "Stop";
                 txtConsole.Text += "\r\nUpdate in progress, please wait...";
                 ThreadPool.QueueUserWorkItem(StartUpdate);
@@ -95,9 +96,6 @@ namespace Master9_updater
                                      devicePort = devicePort.StartsWith("Unknown @ ") ? devicePort.Remove(0, "Unknown @ ".Length) : devicePort.Remove(0, "Master-9 Device @ ".Length);
                                  });
 
-            // Clearing the flag here, rather than on the UI thread, means a Stop pressed before
-            // the worker starts is lost.
-            bStop = false;
             var result = Updater.SendUpdate(devicePort, fileSRecords, update_type.HardwareUpdate, ref bStop, UpdateProgress);
 
             if (result == UpdateFailureCodes.Success)
