@@ -14,8 +14,7 @@ namespace Master9_updater
         [STAThread]
         public static int Main()
         {
-            var _form = new FormMain();
-            _form.ShowDialog();
+            new FormMain().ShowDialog();
             // The exit code is always 0, whatever the update result.
             return 0;
         }
