@@ -54,9 +54,7 @@ namespace Master9_updater
         /// </summary>
         public static string[] GetAvailableComPorts()
         {
-            List<string> list = new List<string>();
-            list.AddRange(SerialPort.GetPortNames());
-            return list.ToArray();
+            return SerialPort.GetPortNames();
         }
     }
 
