@@ -6,12 +6,12 @@ namespace Master9_updater
 {
     // ReSharper disable InconsistentNaming
 
+    /// <summary>
+    /// The enum names are inserted verbatim into the WQL query as class names, so they must
+    /// match WMI class names exactly.
+    /// </summary>
     public enum Wmi_Tables
     {
-        /// <summary>
-        /// The enum names are inserted verbatim into the WQL query as class names, so they must
-        /// match WMI class names exactly.
-        /// </summary>
         CIM_DataFile,
         MSSerial_PortName,
         Win32_CacheMemory,
